@@ -26,7 +26,7 @@ public class Opening : MonoBehaviour
 		GUI.DrawTexture (new Rect (0, 0, 1080, 1920), OpeningTex);
 		
 		if (GUI.Button (new Rect (0, 0, 1080, 1920), "", ButtonStyle))
-			Application.LoadLevel ("002_MainMenu");
+			Application.LoadLevel ("02_MainMenu");
 		
 		GUI.color = new Color (1, 1, 1, Mathf.PingPong (Time.time, Duration) / Duration);
 		GUI.Label (new Rect (0, 1320, 1080, 600), "TOUCH THE SCREEN TO CONTINUE", SpaceStyle);

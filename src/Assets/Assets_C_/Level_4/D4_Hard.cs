@@ -912,7 +912,7 @@ public class D4_Hard : MonoBehaviour
 			{
 				ScoreD4 = 0;
 				PlayMenuD4 = false;
-				Application.LoadLevel("002_MainMenu");
+				Application.LoadLevel("02_MainMenu");
 			}
 			if (GUI.Button(new Rect(540f, 920f, 540f, 200f), "REPLAY", MenuReplayStyle))
 			{

@@ -907,7 +907,7 @@ public class D5_Insane : MonoBehaviour
 			{
 				ScoreD5 = 0;
 				PlayMenuD5 = false;
-				Application.LoadLevel("002_MainMenu");
+				Application.LoadLevel("02_MainMenu");
 			}
 			if (GUI.Button(new Rect(540, 920, 540, 200), "REPLAY", MenuReplayStyle))
 			{

@@ -934,7 +934,7 @@ public class D3_Medium : MonoBehaviour {
 				
 				ScoreD3 = 0;
 				PlayMenuD3 = false;
-				Application.LoadLevel("002_MainMenu");
+				Application.LoadLevel("02_MainMenu");
 				
 			}
 			
