@@ -11,6 +11,7 @@ public class LevelTests
 		game.Tap ("PLAY");
 		string digits = game.Row;
 		Assert.Equal (4, digits.Length);
+		Assert.True (game.Shows ("TimerBar"));
 		game.Wait (3.1f);
 		game.Type (digits);
 		game.Tap ("FINISH");
