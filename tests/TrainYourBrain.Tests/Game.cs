@@ -23,10 +23,18 @@ class Game
 			foreach (var field in type.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 				if (!field.IsLiteral)
 					field.SetValue (null, field.FieldType.IsValueType ? Activator.CreateInstance (field.FieldType) : null);
-		Prefs = prefs ?? Path.Combine (Path.GetTempPath (), Guid.NewGuid () + ".prefs");
+		Prefs = prefs ?? Stored ();
 		Environment.SetEnvironmentVariable ("PLAYERPREFS_FILE", Prefs);
 		Engine = new Engine (Program.Scenes, scene);
 		Engine.Frame (0.02f);
+	}
+
+	// A PlayerPrefs file that holds these "key=value" lines.
+	public static string Stored (params string[] lines)
+	{
+		string path = Path.Combine (Path.GetTempPath (), Guid.NewGuid () + ".prefs");
+		File.WriteAllLines (path, lines);
+		return path;
 	}
 
 	public string Scene => Engine.Scene;
@@ -44,21 +52,25 @@ class Game
 		return labels[labels.IndexOf (text) + 1];
 	}
 
-	// The digits or slots in the row of number boxes.
+	// The digits or slots in the row of number boxes, "_" for an empty slot.
 	public string Row => string.Concat (Engine.Screen.Where (item => item.Kind == "label" && item.Rect.y == 700).Select (item => item.Text == "-1" ? "_" : item.Text));
 
 	public void Tap (string caption)
 	{
 		Assert.True (Engine.Tap (caption), "no enabled button " + caption);
-		Engine.Frame (0.02f);
-		Engine.Frame (0.02f);
+		Settle ();
+	}
+
+	public void Tap (float x, float y)
+	{
+		Engine.Tap (x, y);
+		Settle ();
 	}
 
 	public void Escape ()
 	{
 		Engine.Escape ();
-		Engine.Frame (0.02f);
-		Engine.Frame (0.02f);
+		Settle ();
 	}
 
 	public void Wait (float seconds)
@@ -71,5 +83,21 @@ class Game
 	{
 		foreach (char digit in digits)
 			Tap (digit.ToString ());
+	}
+
+	// Reads the digits while they show, waits for the slots, types them or a wrong first digit, and taps FINISH.
+	public void Answer (bool right)
+	{
+		string digits = Row;
+		Wait (3.1f);
+		Type (right ? digits : (digits[0] - '0' + 1) % 10 + digits.Substring (1));
+		Tap ("FINISH");
+	}
+
+	// The frame that takes the input, then one that shows what it did.
+	void Settle ()
+	{
+		Engine.Frame (0.02f);
+		Engine.Frame (0.02f);
 	}
 }
