@@ -25,7 +25,6 @@ namespace UnityEngine
 			var engine = new Engine (scenes, first);
 			var clock = Stopwatch.StartNew ();
 			int said = 0;
-			string shown = null;
 			Action frame = () =>
 			{
 				float now = (float) clock.Elapsed.TotalSeconds;
@@ -33,6 +32,9 @@ namespace UnityEngine
 				for (; said < engine.Said.Count; said++)
 					Console.WriteLine ("** " + engine.Said[said]);
 			};
+			frame ();
+			Print (engine);
+			string shown = Says (engine);
 
 			while (!engine.Quit)
 			{
@@ -40,13 +42,9 @@ namespace UnityEngine
 				bool input = lines.TryTake (out line, 30);
 				if (!input && lines.IsCompleted)
 					return;
-				if (input && Act (engine, line.Trim ()))
-				{
-					frame ();
-					if (!engine.Quit)
-						frame ();
-				}
-				else
+				bool acted = input && Act (engine, line.Trim ());
+				frame ();
+				if (acted && !engine.Quit)
 					frame ();
 				string says = Says (engine);
 				if (input || says != shown)
@@ -59,10 +57,10 @@ namespace UnityEngine
 		// Hands an input line to the engine; false where it has nothing to hand.
 		static bool Act (Engine engine, string line)
 		{
-			string[] words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
-			float x, y;
 			if (line == "")
 				return false;
+			string[] words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
+			float x, y;
 			if (line.Equals ("esc", StringComparison.OrdinalIgnoreCase))
 				engine.Escape ();
 			else if (words.Length == 2 && float.TryParse (words[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
