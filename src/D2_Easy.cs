@@ -112,23 +112,11 @@ public class D2_Easy : MonoBehaviour
     	GUI.Label(new Rect (0 * Screen.width / 1080, 360 * Screen.height / 1920, 1080 * Screen.width / 1080, 100 * Screen.height / 1920), "" + ScoreD2.ToString(), ScoreStyle);
     	GUI.Label(new Rect (50 * Screen.width / 1080, 50 * Screen.height / 1920, 400 * Screen.width / 1080, 100 * Screen.height / 1920), "LEVEL HIGHSCORE : " + PlayerPrefs.GetInt("ScoreLvl2"), HighScoreStyle);
 
-    	if(MainMenu.GameD2 == false)
+    	if(MainMenu.GameD2 == false && PlayMenuD2 == false && NextMenuD2 == false)
     	{
             GUI.DrawTexture(new Rect (25 * Screen.width / 1080, 575 * Screen.height / 1920, 1030 * Screen.width / 1080, 50 * Screen.height / 1920), TimerBorder);
             GUI.DrawTexture(new Rect (30 * Screen.width / 1080, 575 * Screen.height / 1920, (1020 * TimerRemaining / TimerFull) * Screen.width / 1080, 50 * Screen.height / 1920), TimerBar);
     	}
-
-        if(PlayMenuD2 == false)
-        {
-            GUI.DrawTexture(new Rect (25 * Screen.width / 1080, 575 * Screen.height / 1920, 1030 * Screen.width / 1080, 50 * Screen.height / 1920), TimerBorder);
-            GUI.DrawTexture(new Rect (30 * Screen.width / 1080, 575 * Screen.height / 1920, (1020 * TimerRemaining / TimerFull) * Screen.width / 1080, 50 * Screen.height / 1920), TimerBar);  
-        }  
-
-        if(NextMenuD2 == false)
-        {
-            GUI.DrawTexture(new Rect (25 * Screen.width / 1080, 575 * Screen.height / 1920, 1030 * Screen.width / 1080, 50 * Screen.height / 1920), TimerBorder);
-            GUI.DrawTexture(new Rect (30 * Screen.width / 1080, 575 * Screen.height / 1920, (1020 * TimerRemaining / TimerFull) * Screen.width / 1080, 50 * Screen.height / 1920), TimerBar);
-        }
 
         //When the Slot's Number is not defined
         if(Slot1 < 0) Number1Style.normal.textColor = Color.white;

@@ -114,19 +114,7 @@ public class D1_VeryEasy : MonoBehaviour
 		
 		GUI.Label(new Rect(50, 50, 400, 100), "LEVEL HIGHSCORE : " + PlayerPrefs.GetInt("ScoreLvl1"), HighScoreStyle);
 
-		if (!MainMenu.GameD1)
-		{
-			GUI.DrawTexture(new Rect(25, 575, 1030, 50), TimerBorder);
-			GUI.DrawTexture(new Rect(30, 575, 1020 * TimerRemaining / TimerFull, 50), TimerBar);
-		}
-		
-		if (!PlayMenuD1)
-		{
-			GUI.DrawTexture(new Rect(25, 575, 1030, 50), TimerBorder);
-			GUI.DrawTexture(new Rect(30, 575, 1020 * TimerRemaining / TimerFull, 50), TimerBar);
-		}
-		
-		if (!NextMenuD1)
+		if (!MainMenu.GameD1 && !PlayMenuD1 && !NextMenuD1)
 		{
 			GUI.DrawTexture(new Rect(25, 575, 1030, 50), TimerBorder);
 			GUI.DrawTexture(new Rect(30, 575, 1020 * TimerRemaining / TimerFull, 50), TimerBar);

@@ -181,17 +181,7 @@ public class D4_Hard : MonoBehaviour
 		GUI.Label(new Rect(0f, 260f, 1080f, 100f), "SCORE", ScoreStyle);
 		GUI.Label(new Rect(0f, 360f, 1080f, 100f), string.Empty + ScoreD4, ScoreStyle);
 		GUI.Label(new Rect(50f, 50f, 400f, 100f), "LEVEL HIGHSCORE : " + PlayerPrefs.GetInt("ScoreLvl4"), HighScoreStyle);
-		if (!MainMenu.GameD4)
-		{
-			GUI.DrawTexture(new Rect(25f, 575f, 1030f, 50f), TimerBorder);
-			GUI.DrawTexture(new Rect(30f, 575f, 1020 * TimerRemaining / TimerFull, 50f), TimerBar);
-		}
-		if (!PlayMenuD4)
-		{
-			GUI.DrawTexture(new Rect(25f, 575f, 1030f, 50f), TimerBorder);
-			GUI.DrawTexture(new Rect(30f, 575f, 1020 * TimerRemaining / TimerFull, 50f), TimerBar);
-		}
-		if (!NextMenuD4)
+		if (!MainMenu.GameD4 && !PlayMenuD4 && !NextMenuD4)
 		{
 			GUI.DrawTexture(new Rect(25f, 575f, 1030f, 50f), TimerBorder);
 			GUI.DrawTexture(new Rect(30f, 575f, 1020 * TimerRemaining / TimerFull, 50f), TimerBar);

@@ -127,17 +127,7 @@ public class D5_Insane : MonoBehaviour
 		GUI.Label(new Rect(0, 260, 1080, 100), "SCORE", ScoreStyle);
 		GUI.Label(new Rect(0, 360, 1080, 100), string.Empty + ScoreD5, ScoreStyle);
 		GUI.Label(new Rect(50, 50, 400, 100), "LEVEL HIGHSCORE : " + PlayerPrefs.GetInt("ScoreLvl5"), HighScoreStyle);
-		if (MainMenu.GameD5 == false)
-		{
-			GUI.DrawTexture(new Rect(25, 575, 1030, 50), TimerBorder);
-			GUI.DrawTexture(new Rect(30, 575, 1020 * TimerRemaining / TimerFull, 50), TimerBar);
-		}
-		if (PlayMenuD5 == false)
-		{
-			GUI.DrawTexture(new Rect(25, 575, 1030, 50), TimerBorder);
-			GUI.DrawTexture(new Rect(30, 575, 1020 * TimerRemaining / TimerFull, 50), TimerBar);
-		}
-		if (NextMenuD5 == false)
+		if (MainMenu.GameD5 == false && PlayMenuD5 == false && NextMenuD5 == false)
 		{
 			GUI.DrawTexture(new Rect(25, 575, 1030, 50), TimerBorder);
 			GUI.DrawTexture(new Rect(30, 575, 1020 * TimerRemaining / TimerFull, 50), TimerBar);

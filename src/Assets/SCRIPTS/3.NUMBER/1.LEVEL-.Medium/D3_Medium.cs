@@ -147,17 +147,7 @@ public class D3_Medium : MonoBehaviour {
 		GUI.Label(new Rect(50,50,400,100), "LEVEL HIGHSCORE : " + PlayerPrefs.GetInt ("ScoreLvl3"), HighScoreStyle);
 
 
-		if(MainMenu.GameD3 == false)
-		{
-			GUI.DrawTexture (new Rect (25, 575, 1030, 50), TimerBorder);
-			GUI.DrawTexture (new Rect (30, 575, 1020 * TimerRemaining/TimerFull, 50), TimerBar);
-		}
-		if(PlayMenuD3 == false)
-		{
-			GUI.DrawTexture (new Rect (25, 575, 1030, 50), TimerBorder);
-			GUI.DrawTexture (new Rect (30, 575, 1020 * TimerRemaining/TimerFull, 50), TimerBar);
-		}
-		if(NextMenuD3 == false)
+		if(MainMenu.GameD3 == false && PlayMenuD3 == false && NextMenuD3 == false)
 		{
 			GUI.DrawTexture (new Rect (25, 575, 1030, 50), TimerBorder);
 			GUI.DrawTexture (new Rect (30, 575, 1020 * TimerRemaining/TimerFull, 50), TimerBar);
