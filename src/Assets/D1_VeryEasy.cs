@@ -107,8 +107,6 @@ public class D1_VeryEasy : MonoBehaviour
 	
 	void OnGUI()
 	{
-		bool b = true;
-		
 		GUI.Label(new Rect(0, 260, 1080, 100), "SCORE", ScoreStyle);
 		GUI.Label(new Rect(0, 360, 1080, 100), ""+ ScoreD1, ScoreStyle);
 		
@@ -147,7 +145,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Application.LoadLevel("D1_VeryEasy");	
 			}
 		
-		if (Visibility == b)
+		if (Visibility == true)
 		{
 			GUI.Box(new Rect(285,700,120,120), string.Empty, NumberBoxStyle); 
 			GUI.Box(new Rect(415,700,120,120), string.Empty, NumberBoxStyle); 
@@ -160,7 +158,7 @@ public class D1_VeryEasy : MonoBehaviour
 			GUI.Label(new Rect(675,700,120,120), ""+ Number4, NumberStyle);
 		}
 
-		if (CanPlay == b)
+		if (CanPlay == true)
 		{
 			GUI.Box(new Rect(285, 700, 120, 120), string.Empty, NumberBoxStyle);
 			GUI.Box(new Rect(415, 700, 120, 120), string.Empty, NumberBoxStyle);
@@ -173,7 +171,7 @@ public class D1_VeryEasy : MonoBehaviour
 			GUI.Label(new Rect(675, 700, 120, 120), ""+ Slot4, Number4Style);
 		}
 
-		if (Lock == b)
+		if (Lock == true)
 		{
 			GUI.enabled = false;
 			if (GUI.Button(new Rect(0, 1120, 1080, 800), string.Empty, LockedStyle)) {}
@@ -182,7 +180,7 @@ public class D1_VeryEasy : MonoBehaviour
 
 		if(GUI.Button(new Rect(0, 1120, 360, 200), "1", KeyboardStyle))
 		{
-			if (Slot3 > -1 && Slot4B == b) 
+			if (Slot3 > -1 && Slot4B == true) 
 			{
 				Slot4 = 1 ;
 				Slot4B = false;
@@ -190,7 +188,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot3D = false;
 			}
 			
-			if (Slot2 > -1 && Slot3B == b) 
+			if (Slot2 > -1 && Slot3B == true) 
 			{
 				Slot3 = 1;
 				Slot3B = false;
@@ -198,7 +196,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot2D = false;
 			}
 
-			if (Slot1 > -1 && Slot2B == b) 
+			if (Slot1 > -1 && Slot2B == true) 
 			{
 				Slot2 = 1;
 				Slot2B = false;
@@ -206,7 +204,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot1D = false;
 			}
 			
-			if (Slot1 == -1 && Slot1B == b) 
+			if (Slot1 == -1 && Slot1B == true) 
 			{
 				Slot1 = 1;
 				Slot1B = false;
@@ -215,7 +213,7 @@ public class D1_VeryEasy : MonoBehaviour
 		}
 		if(GUI.Button(new Rect(360, 1120, 360, 200), "2", KeyboardStyle))
 		{
-			if (Slot3 > -1 && Slot4B == b) 
+			if (Slot3 > -1 && Slot4B == true) 
 			{
 				Slot4 = 2;
 				Slot4B = false;
@@ -223,7 +221,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot3D = false;
 			}
 			
-			if (Slot2 > -1 && Slot3B == b) 
+			if (Slot2 > -1 && Slot3B == true) 
 			{
 				Slot3 = 2;
 				Slot3B = false;
@@ -231,7 +229,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot2D = false;
 			}
 
-			if (Slot1 > -1 && Slot2B == b) 
+			if (Slot1 > -1 && Slot2B == true) 
 			{
 				Slot2 = 2;
 				Slot2B = false;
@@ -239,7 +237,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot1D = false;
 			}
 			
-			if (Slot1 == -1 && Slot1B == b) 
+			if (Slot1 == -1 && Slot1B == true) 
 			{
 				Slot1 = 2;
 				Slot1B = false;
@@ -248,7 +246,7 @@ public class D1_VeryEasy : MonoBehaviour
 		}
 		if(GUI.Button(new Rect(720, 1120, 360, 200), "3", KeyboardStyle))
 		{
-			if (Slot3 > -1 && Slot4B == b) 
+			if (Slot3 > -1 && Slot4B == true) 
 			{
 				Slot4 = 3;
 				Slot4B = false;
@@ -256,7 +254,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot3D = false;
 			}
 			
-			if (Slot2 > -1 && Slot3B == b) 
+			if (Slot2 > -1 && Slot3B == true) 
 			{
 				Slot3 = 3;
 				Slot3B = false;
@@ -264,7 +262,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot2D = false;
 			}
 
-			if (Slot1 > -1 && Slot2B == b) 
+			if (Slot1 > -1 && Slot2B == true) 
 			{
 				Slot2 = 3;
 				Slot2B = false;
@@ -272,7 +270,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot1D = false;
 			}
 			
-			if (Slot1 == -1 && Slot1B == b) 
+			if (Slot1 == -1 && Slot1B == true) 
 			{
 				Slot1 = 3;
 				Slot1B = false;
@@ -281,7 +279,7 @@ public class D1_VeryEasy : MonoBehaviour
 		}	
 		if(GUI.Button(new Rect(0, 1320, 360, 200), "4", KeyboardStyle))
 		{
-			if (Slot3 > -1 && Slot4B == b) 
+			if (Slot3 > -1 && Slot4B == true) 
 			{
 				Slot4 = 4;
 				Slot4B = false;
@@ -289,7 +287,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot3D = false;
 			}
 			
-			if (Slot2 > -1 && Slot3B == b) 
+			if (Slot2 > -1 && Slot3B == true) 
 			{
 				Slot3 = 4;
 				Slot3B = false;
@@ -297,7 +295,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot2D = false;
 			}
 
-			if (Slot1 > -1 && Slot2B == b) 
+			if (Slot1 > -1 && Slot2B == true) 
 			{
 				Slot2 = 4;
 				Slot2B = false;
@@ -305,7 +303,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot1D = false;
 			}
 			
-			if (Slot1 == -1 && Slot1B == b) 
+			if (Slot1 == -1 && Slot1B == true) 
 			{
 				Slot1 = 4;
 				Slot1B = false;
@@ -314,7 +312,7 @@ public class D1_VeryEasy : MonoBehaviour
 		}
 		if(GUI.Button(new Rect(360, 1320, 360, 200), "5", KeyboardStyle))
 		{
-			if (Slot3 > -1 && Slot4B == b) 
+			if (Slot3 > -1 && Slot4B == true) 
 			{
 				Slot4 = 5;
 				Slot4B = false;
@@ -322,7 +320,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot3D = false;
 			}
 			
-			if (Slot2 > -1 && Slot3B == b) 
+			if (Slot2 > -1 && Slot3B == true) 
 			{
 				Slot3 = 5;
 				Slot3B = false;
@@ -330,7 +328,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot2D = false;
 			}
 
-			if (Slot1 > -1 && Slot2B == b) 
+			if (Slot1 > -1 && Slot2B == true) 
 			{
 				Slot2 = 5;
 				Slot2B = false;
@@ -338,7 +336,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot1D = false;
 			}
 			
-			if (Slot1 == -1 && Slot1B == b) 
+			if (Slot1 == -1 && Slot1B == true) 
 			{
 				Slot1 = 5;
 				Slot1B = false;
@@ -347,7 +345,7 @@ public class D1_VeryEasy : MonoBehaviour
 		}		
 		if(GUI.Button(new Rect(720, 1320, 360, 200), "6", KeyboardStyle))
 		{
-			if (Slot3 > -1 && Slot4B == b) 
+			if (Slot3 > -1 && Slot4B == true) 
 			{
 				Slot4 = 6;
 				Slot4B = false;
@@ -355,7 +353,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot3D = false;
 			}
 			
-			if (Slot2 > -1 && Slot3B == b) 
+			if (Slot2 > -1 && Slot3B == true) 
 			{
 				Slot3 = 6;
 				Slot3B = false;
@@ -363,7 +361,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot2D = false;
 			}
 
-			if (Slot1 > -1 && Slot2B == b) 
+			if (Slot1 > -1 && Slot2B == true) 
 			{
 				Slot2 = 6;
 				Slot2B = false;
@@ -371,7 +369,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot1D = false;
 			}
 			
-			if (Slot1 == -1 && Slot1B == b) 
+			if (Slot1 == -1 && Slot1B == true) 
 			{
 				Slot1 = 6;
 				Slot1B = false;
@@ -380,7 +378,7 @@ public class D1_VeryEasy : MonoBehaviour
 		}		
 		if(GUI.Button(new Rect(0, 1520, 360, 200), "7", KeyboardStyle))
 		{
-			if (Slot3 > -1 && Slot4B == b) 
+			if (Slot3 > -1 && Slot4B == true) 
 			{
 				Slot4 = 7;
 				Slot4B = false;
@@ -388,7 +386,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot3D = false;
 			}
 			
-			if (Slot2 > -1 && Slot3B == b) 
+			if (Slot2 > -1 && Slot3B == true) 
 			{
 				Slot3 = 7;
 				Slot3B = false;
@@ -396,7 +394,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot2D = false;
 			}
 
-			if (Slot1 > -1 && Slot2B == b) 
+			if (Slot1 > -1 && Slot2B == true) 
 			{
 				Slot2 = 7;
 				Slot2B = false;
@@ -404,7 +402,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot1D = false;
 			}
 			
-			if (Slot1 == -1 && Slot1B == b) 
+			if (Slot1 == -1 && Slot1B == true) 
 			{
 				Slot1 = 7;
 				Slot1B = false;
@@ -413,7 +411,7 @@ public class D1_VeryEasy : MonoBehaviour
 		}
 		if(GUI.Button(new Rect(360, 1520, 360, 200), "8", KeyboardStyle))
 		{
-			if (Slot3 > -1 && Slot4B == b) 
+			if (Slot3 > -1 && Slot4B == true) 
 			{
 				Slot4 = 8;
 				Slot4B = false;
@@ -421,7 +419,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot3D = false;
 			}
 			
-			if (Slot2 > -1 && Slot3B == b) 
+			if (Slot2 > -1 && Slot3B == true) 
 			{
 				Slot3 = 8;
 				Slot3B = false;
@@ -429,7 +427,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot2D = false;
 			}
 
-			if (Slot1 > -1 && Slot2B == b) 
+			if (Slot1 > -1 && Slot2B == true) 
 			{
 				Slot2 = 8;
 				Slot2B = false;
@@ -437,7 +435,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot1D = false;
 			}
 			
-			if (Slot1 == -1 && Slot1B == b) 
+			if (Slot1 == -1 && Slot1B == true) 
 			{
 				Slot1 = 8;
 				Slot1B = false;
@@ -446,7 +444,7 @@ public class D1_VeryEasy : MonoBehaviour
 		}		
 		if(GUI.Button(new Rect(720, 1520, 360, 200), "9", KeyboardStyle))
 		{
-			if (Slot3 > -1 && Slot4B == b) 
+			if (Slot3 > -1 && Slot4B == true) 
 			{
 				Slot4 = 9;
 				Slot4B = false;
@@ -454,7 +452,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot3D = false;
 			}
 			
-			if (Slot2 > -1 && Slot3B == b) 
+			if (Slot2 > -1 && Slot3B == true) 
 			{
 				Slot3 = 9;
 				Slot3B = false;
@@ -462,7 +460,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot2D = false;
 			}
 
-			if (Slot1 > -1 && Slot2B == b) 
+			if (Slot1 > -1 && Slot2B == true) 
 			{
 				Slot2 = 9;
 				Slot2B = false;
@@ -470,7 +468,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot1D = false;
 			}
 			
-			if (Slot1 == -1 && Slot1B == b) 
+			if (Slot1 == -1 && Slot1B == true) 
 			{
 				Slot1 = 9;
 				Slot1B = false;
@@ -481,7 +479,7 @@ public class D1_VeryEasy : MonoBehaviour
 		{}
 		if(GUI.Button(new Rect(360, 1720, 360, 200), "0", KeyboardStyle))
 		{
-			if (Slot3 > -1 && Slot4B == b) 
+			if (Slot3 > -1 && Slot4B == true) 
 			{
 				Slot4 = 0;
 				Slot4B = false;
@@ -489,7 +487,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot3D = false;
 			}
 			
-			if (Slot2 > -1 && Slot3B == b) 
+			if (Slot2 > -1 && Slot3B == true) 
 			{
 				Slot3 = 0;
 				Slot3B = false;
@@ -497,7 +495,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot2D = false;
 			}
 
-			if (Slot1 > -1 && Slot2B == b) 
+			if (Slot1 > -1 && Slot2B == true) 
 			{
 				Slot2 = 0;
 				Slot2B = false;
@@ -505,7 +503,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot1D = false;
 			}
 			
-			if (Slot1 == -1 && Slot1B == b) 
+			if (Slot1 == -1 && Slot1B == true) 
 			{
 				Slot1 = 0;
 				Slot1B = false;
@@ -514,14 +512,14 @@ public class D1_VeryEasy : MonoBehaviour
 		}
 		if(GUI.Button(new Rect(720, 1720, 360, 200), "DEL", KeyboardStyle))
 		{
-			if (Slot1D == b)
+			if (Slot1D == true)
 			{
 				Slot1 = -1;
 				Slot1B = true;
 				Slot1D = false;
 			}
 			
-			if (Slot2D == b)
+			if (Slot2D == true)
 			{
 				Slot2 = -1;
 				Slot2B = true;
@@ -529,7 +527,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot1D = true;
 			}
 			
-			if (Slot3D == b)
+			if (Slot3D == true)
 			{
 				Slot3 = -1;
 				Slot3B = true;
@@ -537,7 +535,7 @@ public class D1_VeryEasy : MonoBehaviour
 				Slot2D = true;
 			}
 			
-			if (Slot4D == b)
+			if (Slot4D == true)
 			{
 				Slot4 = -1;
 				Slot4B = true;
@@ -548,7 +546,7 @@ public class D1_VeryEasy : MonoBehaviour
 
 		GUI.enabled = true;
 
-		if (MainMenu.GameD1 == b)
+		if (MainMenu.GameD1 == true)
 		{	
 			GUI.Box(new Rect(0, 260, 1080, 860), string.Empty, MenuBorderStyle);
 			GUI.Label(new Rect(50, 310, 980, 760), ("- VERY EASY -\n\n4 NUMBERS\n\nPRESS THE PLAY BUTTON TO START"), OpeningStyle);
@@ -571,7 +569,7 @@ public class D1_VeryEasy : MonoBehaviour
 
 		GUI.enabled = true;
 
-		if (PlayMenuD1 == b)
+		if (PlayMenuD1 == true)
 		{
 			GUI.Box(new Rect(0, 260, 1080, 860), string.Empty, MenuBorderStyle);
 			GUI.Label(new Rect(50, 310, 980, 500), ("OOPS, YOU GOT IT WRONG..\n\nTRY AGAIN!"), OpeningStyle);
@@ -593,7 +591,7 @@ public class D1_VeryEasy : MonoBehaviour
 
 		GUI.enabled = true;
 
-		if (NextMenuD1 == b)
+		if (NextMenuD1 == true)
 		{
 			GUI.Box(new Rect(0, 450, 1080, 670), string.Empty, MenuBorderStyle);
 			GUI.Label(new Rect(50, 500, 980, 570), ("CONGRATULATIONS!"), OpeningStyle);
@@ -609,7 +607,7 @@ public class D1_VeryEasy : MonoBehaviour
 			}
 			
 			
-			if (BackMenu == b)
+			if (BackMenu == true)
 			{
 				GUI.Box(new Rect(0, 450, 1080, 670), string.Empty, MenuBorderStyle);
 				GUI.Label(new Rect(50, 500, 980, 570), ("ARE YOU SURE YOU WANT TO QUIT?\nYOU'LL LOSE YOUR POINTS"), OpeningStyle);

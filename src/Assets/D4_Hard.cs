@@ -127,9 +127,8 @@ public class D4_Hard : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool value = true;
-		Lock = value;
-		if (MainMenu.GameD4 == value)
+		Lock = true;
+		if (MainMenu.GameD4 == true)
 		{
 			PlayMenuD4 = false;
 			NextMenuD4 = false;
@@ -169,7 +168,7 @@ public class D4_Hard : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(TimerRemaining <= 0f))
+		if (TimerRemaining > 0f)
 		{
 			TimerRemaining -= Time.deltaTime;
 		}
@@ -177,7 +176,6 @@ public class D4_Hard : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool value = true;
 		GUI.Label(new Rect(0f, 260f, 1080f, 100f), "SCORE", ScoreStyle);
 		GUI.Label(new Rect(0f, 360f, 1080f, 100f), string.Empty + ScoreD4, ScoreStyle);
 		GUI.Label(new Rect(50f, 50f, 400f, 100f), "LEVEL HIGHSCORE : " + PlayerPrefs.GetInt("ScoreLvl4"), HighScoreStyle);
@@ -264,7 +262,7 @@ public class D4_Hard : MonoBehaviour
 				}
 			}
 		}
-		if (Visibility == value)
+		if (Visibility == true)
 		{
 			GUI.Box(new Rect(90f, 700f, 120f, 120f), string.Empty, NumberBoxStyle);
 			GUI.Box(new Rect(220f, 700f, 120f, 120f), string.Empty, NumberBoxStyle);
@@ -281,7 +279,7 @@ public class D4_Hard : MonoBehaviour
 			GUI.Label(new Rect(740f, 700f, 120f, 120f), string.Empty + Number6, NumberStyle);
 			GUI.Label(new Rect(870f, 700f, 120f, 120f), string.Empty + Number7, NumberStyle);
 		}
-		if (CanPlay == value)
+		if (CanPlay == true)
 		{
 			GUI.Box(new Rect(90f, 700f, 120f, 120f), string.Empty, NumberBoxStyle);
 			GUI.Box(new Rect(220f, 700f, 120f, 120f), string.Empty, NumberBoxStyle);
@@ -298,7 +296,7 @@ public class D4_Hard : MonoBehaviour
 			GUI.Label(new Rect(740f, 700f, 120f, 120f), string.Empty + Slot6, Number6Style);
 			GUI.Label(new Rect(870f, 700f, 120f, 120f), string.Empty + Slot7, Number7Style);
 		}
-		if (Lock == value)
+		if (Lock == true)
 		{
 			GUI.enabled = false;
 			if (GUI.Button(new Rect(0f, 1120f, 1080f, 800f), string.Empty, LockedStyle))
@@ -311,49 +309,49 @@ public class D4_Hard : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(0f, 1120f, 360f, 200f), "1", KeyboardStyle))
 		{
-			if (Slot6 > -1 && Slot7B == value)
+			if (Slot6 > -1 && Slot7B == true)
 			{
 				Slot7 = 1;
 				Slot7B = false;
 				Slot7D = true;
 				Slot6D = false;
 			}
-			if (Slot5 > -1 && Slot6B == value)
+			if (Slot5 > -1 && Slot6B == true)
 			{
 				Slot6 = 1;
 				Slot6B = false;
 				Slot6D = true;
 				Slot5D = false;
 			}
-			if (Slot4 > -1 && Slot5B == value)
+			if (Slot4 > -1 && Slot5B == true)
 			{
 				Slot5 = 1;
 				Slot5B = false;
 				Slot5D = true;
 				Slot4D = false;
 			}
-			if (Slot3 > -1 && Slot4B == value)
+			if (Slot3 > -1 && Slot4B == true)
 			{
 				Slot4 = 1;
 				Slot4B = false;
 				Slot4D = true;
 				Slot3D = false;
 			}
-			if (Slot2 > -1 && Slot3B == value)
+			if (Slot2 > -1 && Slot3B == true)
 			{
 				Slot3 = 1;
 				Slot3B = false;
 				Slot3D = true;
 				Slot2D = false;
 			}
-			if (Slot1 > -1 && Slot2B == value)
+			if (Slot1 > -1 && Slot2B == true)
 			{
 				Slot2 = 1;
 				Slot2B = false;
 				Slot2D = true;
 				Slot1D = false;
 			}
-			if (Slot1 == -1 && Slot1B == value)
+			if (Slot1 == -1 && Slot1B == true)
 			{
 				Slot1 = 1;
 				Slot1B = false;
@@ -362,49 +360,49 @@ public class D4_Hard : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(360f, 1120f, 360f, 200f), "2", KeyboardStyle))
 		{
-			if (Slot6 > -1 && Slot7B == value)
+			if (Slot6 > -1 && Slot7B == true)
 			{
 				Slot7 = 2;
 				Slot7B = false;
 				Slot7D = true;
 				Slot6D = false;
 			}
-			if (Slot5 > -1 && Slot6B == value)
+			if (Slot5 > -1 && Slot6B == true)
 			{
 				Slot6 = 2;
 				Slot6B = false;
 				Slot6D = true;
 				Slot5D = false;
 			}
-			if (Slot4 > -1 && Slot5B == value)
+			if (Slot4 > -1 && Slot5B == true)
 			{
 				Slot5 = 2;
 				Slot5B = false;
 				Slot5D = true;
 				Slot4D = false;
 			}
-			if (Slot3 > -1 && Slot4B == value)
+			if (Slot3 > -1 && Slot4B == true)
 			{
 				Slot4 = 2;
 				Slot4B = false;
 				Slot4D = true;
 				Slot3D = false;
 			}
-			if (Slot2 > -1 && Slot3B == value)
+			if (Slot2 > -1 && Slot3B == true)
 			{
 				Slot3 = 2;
 				Slot3B = false;
 				Slot3D = true;
 				Slot2D = false;
 			}
-			if (Slot1 > -1 && Slot2B == value)
+			if (Slot1 > -1 && Slot2B == true)
 			{
 				Slot2 = 2;
 				Slot2B = false;
 				Slot2D = true;
 				Slot1D = false;
 			}
-			if (Slot1 == -1 && Slot1B == value)
+			if (Slot1 == -1 && Slot1B == true)
 			{
 				Slot1 = 2;
 				Slot1B = false;
@@ -413,49 +411,49 @@ public class D4_Hard : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(720f, 1120f, 360f, 200f), "3", KeyboardStyle))
 		{
-			if (Slot6 > -1 && Slot7B == value)
+			if (Slot6 > -1 && Slot7B == true)
 			{
 				Slot7 = 3;
 				Slot7B = false;
 				Slot7D = true;
 				Slot6D = false;
 			}
-			if (Slot5 > -1 && Slot6B == value)
+			if (Slot5 > -1 && Slot6B == true)
 			{
 				Slot6 = 3;
 				Slot6B = false;
 				Slot6D = true;
 				Slot5D = false;
 			}
-			if (Slot4 > -1 && Slot5B == value)
+			if (Slot4 > -1 && Slot5B == true)
 			{
 				Slot5 = 3;
 				Slot5B = false;
 				Slot5D = true;
 				Slot4D = false;
 			}
-			if (Slot3 > -1 && Slot4B == value)
+			if (Slot3 > -1 && Slot4B == true)
 			{
 				Slot4 = 3;
 				Slot4B = false;
 				Slot4D = true;
 				Slot3D = false;
 			}
-			if (Slot2 > -1 && Slot3B == value)
+			if (Slot2 > -1 && Slot3B == true)
 			{
 				Slot3 = 3;
 				Slot3B = false;
 				Slot3D = true;
 				Slot2D = false;
 			}
-			if (Slot1 > -1 && Slot2B == value)
+			if (Slot1 > -1 && Slot2B == true)
 			{
 				Slot2 = 3;
 				Slot2B = false;
 				Slot2D = true;
 				Slot1D = false;
 			}
-			if (Slot1 == -1 && Slot1B == value)
+			if (Slot1 == -1 && Slot1B == true)
 			{
 				Slot1 = 3;
 				Slot1B = false;
@@ -464,49 +462,49 @@ public class D4_Hard : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(0f, 1320f, 360f, 200f), "4", KeyboardStyle))
 		{
-			if (Slot6 > -1 && Slot7B == value)
+			if (Slot6 > -1 && Slot7B == true)
 			{
 				Slot7 = 4;
 				Slot7B = false;
 				Slot7D = true;
 				Slot6D = false;
 			}
-			if (Slot5 > -1 && Slot6B == value)
+			if (Slot5 > -1 && Slot6B == true)
 			{
 				Slot6 = 4;
 				Slot6B = false;
 				Slot6D = true;
 				Slot5D = false;
 			}
-			if (Slot4 > -1 && Slot5B == value)
+			if (Slot4 > -1 && Slot5B == true)
 			{
 				Slot5 = 4;
 				Slot5B = false;
 				Slot5D = true;
 				Slot4D = false;
 			}
-			if (Slot3 > -1 && Slot4B == value)
+			if (Slot3 > -1 && Slot4B == true)
 			{
 				Slot4 = 4;
 				Slot4B = false;
 				Slot4D = true;
 				Slot3D = false;
 			}
-			if (Slot2 > -1 && Slot3B == value)
+			if (Slot2 > -1 && Slot3B == true)
 			{
 				Slot3 = 4;
 				Slot3B = false;
 				Slot3D = true;
 				Slot2D = false;
 			}
-			if (Slot1 > -1 && Slot2B == value)
+			if (Slot1 > -1 && Slot2B == true)
 			{
 				Slot2 = 4;
 				Slot2B = false;
 				Slot2D = true;
 				Slot1D = false;
 			}
-			if (Slot1 == -1 && Slot1B == value)
+			if (Slot1 == -1 && Slot1B == true)
 			{
 				Slot1 = 4;
 				Slot1B = false;
@@ -515,49 +513,49 @@ public class D4_Hard : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(360f, 1320f, 360f, 200f), "5", KeyboardStyle))
 		{
-			if (Slot6 > -1 && Slot7B == value)
+			if (Slot6 > -1 && Slot7B == true)
 			{
 				Slot7 = 5;
 				Slot7B = false;
 				Slot7D = true;
 				Slot6D = false;
 			}
-			if (Slot5 > -1 && Slot6B == value)
+			if (Slot5 > -1 && Slot6B == true)
 			{
 				Slot6 = 5;
 				Slot6B = false;
 				Slot6D = true;
 				Slot5D = false;
 			}
-			if (Slot4 > -1 && Slot5B == value)
+			if (Slot4 > -1 && Slot5B == true)
 			{
 				Slot5 = 5;
 				Slot5B = false;
 				Slot5D = true;
 				Slot4D = false;
 			}
-			if (Slot3 > -1 && Slot4B == value)
+			if (Slot3 > -1 && Slot4B == true)
 			{
 				Slot4 = 5;
 				Slot4B = false;
 				Slot4D = true;
 				Slot3D = false;
 			}
-			if (Slot2 > -1 && Slot3B == value)
+			if (Slot2 > -1 && Slot3B == true)
 			{
 				Slot3 = 5;
 				Slot3B = false;
 				Slot3D = true;
 				Slot2D = false;
 			}
-			if (Slot1 > -1 && Slot2B == value)
+			if (Slot1 > -1 && Slot2B == true)
 			{
 				Slot2 = 5;
 				Slot2B = false;
 				Slot2D = true;
 				Slot1D = false;
 			}
-			if (Slot1 == -1 && Slot1B == value)
+			if (Slot1 == -1 && Slot1B == true)
 			{
 				Slot1 = 5;
 				Slot1B = false;
@@ -566,49 +564,49 @@ public class D4_Hard : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(720f, 1320f, 360f, 200f), "6", KeyboardStyle))
 		{
-			if (Slot6 > -1 && Slot7B == value)
+			if (Slot6 > -1 && Slot7B == true)
 			{
 				Slot7 = 6;
 				Slot7B = false;
 				Slot7D = true;
 				Slot6D = false;
 			}
-			if (Slot5 > -1 && Slot6B == value)
+			if (Slot5 > -1 && Slot6B == true)
 			{
 				Slot6 = 6;
 				Slot6B = false;
 				Slot6D = true;
 				Slot5D = false;
 			}
-			if (Slot4 > -1 && Slot5B == value)
+			if (Slot4 > -1 && Slot5B == true)
 			{
 				Slot5 = 6;
 				Slot5B = false;
 				Slot5D = true;
 				Slot4D = false;
 			}
-			if (Slot3 > -1 && Slot4B == value)
+			if (Slot3 > -1 && Slot4B == true)
 			{
 				Slot4 = 6;
 				Slot4B = false;
 				Slot4D = true;
 				Slot3D = false;
 			}
-			if (Slot2 > -1 && Slot3B == value)
+			if (Slot2 > -1 && Slot3B == true)
 			{
 				Slot3 = 6;
 				Slot3B = false;
 				Slot3D = true;
 				Slot2D = false;
 			}
-			if (Slot1 > -1 && Slot2B == value)
+			if (Slot1 > -1 && Slot2B == true)
 			{
 				Slot2 = 6;
 				Slot2B = false;
 				Slot2D = true;
 				Slot1D = false;
 			}
-			if (Slot1 == -1 && Slot1B == value)
+			if (Slot1 == -1 && Slot1B == true)
 			{
 				Slot1 = 6;
 				Slot1B = false;
@@ -617,49 +615,49 @@ public class D4_Hard : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(0f, 1520f, 360f, 200f), "7", KeyboardStyle))
 		{
-			if (Slot6 > -1 && Slot7B == value)
+			if (Slot6 > -1 && Slot7B == true)
 			{
 				Slot7 = 7;
 				Slot7B = false;
 				Slot7D = true;
 				Slot6D = false;
 			}
-			if (Slot5 > -1 && Slot6B == value)
+			if (Slot5 > -1 && Slot6B == true)
 			{
 				Slot6 = 7;
 				Slot6B = false;
 				Slot6D = true;
 				Slot5D = false;
 			}
-			if (Slot4 > -1 && Slot5B == value)
+			if (Slot4 > -1 && Slot5B == true)
 			{
 				Slot5 = 7;
 				Slot5B = false;
 				Slot5D = true;
 				Slot4D = false;
 			}
-			if (Slot3 > -1 && Slot4B == value)
+			if (Slot3 > -1 && Slot4B == true)
 			{
 				Slot4 = 7;
 				Slot4B = false;
 				Slot4D = true;
 				Slot3D = false;
 			}
-			if (Slot2 > -1 && Slot3B == value)
+			if (Slot2 > -1 && Slot3B == true)
 			{
 				Slot3 = 7;
 				Slot3B = false;
 				Slot3D = true;
 				Slot2D = false;
 			}
-			if (Slot1 > -1 && Slot2B == value)
+			if (Slot1 > -1 && Slot2B == true)
 			{
 				Slot2 = 7;
 				Slot2B = false;
 				Slot2D = true;
 				Slot1D = false;
 			}
-			if (Slot1 == -1 && Slot1B == value)
+			if (Slot1 == -1 && Slot1B == true)
 			{
 				Slot1 = 7;
 				Slot1B = false;
@@ -668,49 +666,49 @@ public class D4_Hard : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(360f, 1520f, 360f, 200f), "8", KeyboardStyle))
 		{
-			if (Slot6 > -1 && Slot7B == value)
+			if (Slot6 > -1 && Slot7B == true)
 			{
 				Slot7 = 8;
 				Slot7B = false;
 				Slot7D = true;
 				Slot6D = false;
 			}
-			if (Slot5 > -1 && Slot6B == value)
+			if (Slot5 > -1 && Slot6B == true)
 			{
 				Slot6 = 8;
 				Slot6B = false;
 				Slot6D = true;
 				Slot5D = false;
 			}
-			if (Slot4 > -1 && Slot5B == value)
+			if (Slot4 > -1 && Slot5B == true)
 			{
 				Slot5 = 8;
 				Slot5B = false;
 				Slot5D = true;
 				Slot4D = false;
 			}
-			if (Slot3 > -1 && Slot4B == value)
+			if (Slot3 > -1 && Slot4B == true)
 			{
 				Slot4 = 8;
 				Slot4B = false;
 				Slot4D = true;
 				Slot3D = false;
 			}
-			if (Slot2 > -1 && Slot3B == value)
+			if (Slot2 > -1 && Slot3B == true)
 			{
 				Slot3 = 8;
 				Slot3B = false;
 				Slot3D = true;
 				Slot2D = false;
 			}
-			if (Slot1 > -1 && Slot2B == value)
+			if (Slot1 > -1 && Slot2B == true)
 			{
 				Slot2 = 8;
 				Slot2B = false;
 				Slot2D = true;
 				Slot1D = false;
 			}
-			if (Slot1 == -1 && Slot1B == value)
+			if (Slot1 == -1 && Slot1B == true)
 			{
 				Slot1 = 8;
 				Slot1B = false;
@@ -719,49 +717,49 @@ public class D4_Hard : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(720f, 1520f, 360f, 200f), "9", KeyboardStyle))
 		{
-			if (Slot6 > -1 && Slot7B == value)
+			if (Slot6 > -1 && Slot7B == true)
 			{
 				Slot7 = 9;
 				Slot7B = false;
 				Slot7D = true;
 				Slot6D = false;
 			}
-			if (Slot5 > -1 && Slot6B == value)
+			if (Slot5 > -1 && Slot6B == true)
 			{
 				Slot6 = 9;
 				Slot6B = false;
 				Slot6D = true;
 				Slot5D = false;
 			}
-			if (Slot4 > -1 && Slot5B == value)
+			if (Slot4 > -1 && Slot5B == true)
 			{
 				Slot5 = 9;
 				Slot5B = false;
 				Slot5D = true;
 				Slot4D = false;
 			}
-			if (Slot3 > -1 && Slot4B == value)
+			if (Slot3 > -1 && Slot4B == true)
 			{
 				Slot4 = 9;
 				Slot4B = false;
 				Slot4D = true;
 				Slot3D = false;
 			}
-			if (Slot2 > -1 && Slot3B == value)
+			if (Slot2 > -1 && Slot3B == true)
 			{
 				Slot3 = 9;
 				Slot3B = false;
 				Slot3D = true;
 				Slot2D = false;
 			}
-			if (Slot1 > -1 && Slot2B == value)
+			if (Slot1 > -1 && Slot2B == true)
 			{
 				Slot2 = 9;
 				Slot2B = false;
 				Slot2D = true;
 				Slot1D = false;
 			}
-			if (Slot1 == -1 && Slot1B == value)
+			if (Slot1 == -1 && Slot1B == true)
 			{
 				Slot1 = 9;
 				Slot1B = false;
@@ -773,49 +771,49 @@ public class D4_Hard : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(360f, 1720f, 360f, 200f), "0", KeyboardStyle))
 		{
-			if (Slot6 > -1 && Slot7B == value)
+			if (Slot6 > -1 && Slot7B == true)
 			{
 				Slot7 = 0;
 				Slot7B = false;
 				Slot7D = true;
 				Slot6D = false;
 			}
-			if (Slot5 > -1 && Slot6B == value)
+			if (Slot5 > -1 && Slot6B == true)
 			{
 				Slot6 = 0;
 				Slot6B = false;
 				Slot6D = true;
 				Slot5D = false;
 			}
-			if (Slot4 > -1 && Slot5B == value)
+			if (Slot4 > -1 && Slot5B == true)
 			{
 				Slot5 = 0;
 				Slot5B = false;
 				Slot5D = true;
 				Slot4D = false;
 			}
-			if (Slot3 > -1 && Slot4B == value)
+			if (Slot3 > -1 && Slot4B == true)
 			{
 				Slot4 = 0;
 				Slot4B = false;
 				Slot4D = true;
 				Slot3D = false;
 			}
-			if (Slot2 > -1 && Slot3B == value)
+			if (Slot2 > -1 && Slot3B == true)
 			{
 				Slot3 = 0;
 				Slot3B = false;
 				Slot3D = true;
 				Slot2D = false;
 			}
-			if (Slot1 > -1 && Slot2B == value)
+			if (Slot1 > -1 && Slot2B == true)
 			{
 				Slot2 = 0;
 				Slot2B = false;
 				Slot2D = true;
 				Slot1D = false;
 			}
-			if (Slot1 == -1 && Slot1B == value)
+			if (Slot1 == -1 && Slot1B == true)
 			{
 				Slot1 = 0;
 				Slot1B = false;
@@ -824,48 +822,48 @@ public class D4_Hard : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(720f, 1720f, 360f, 200f), "DEL", KeyboardStyle))
 		{
-			if (Slot1D == value)
+			if (Slot1D == true)
 			{
 				Slot1 = -1;
 				Slot1B = true;
 				Slot1D = false;
 			}
-			if (Slot2D == value)
+			if (Slot2D == true)
 			{
 				Slot2 = -1;
 				Slot2B = true;
 				Slot2D = false;
 				Slot1D = true;
 			}
-			if (Slot3D == value)
+			if (Slot3D == true)
 			{
 				Slot3 = -1;
 				Slot3B = true;
 				Slot3D = false;
 				Slot2D = true;
 			}
-			if (Slot4D == value)
+			if (Slot4D == true)
 			{
 				Slot4 = -1;
 				Slot4B = true;
 				Slot4D = false;
 				Slot3D = true;
 			}
-			if (Slot5D == value)
+			if (Slot5D == true)
 			{
 				Slot5 = -1;
 				Slot5B = true;
 				Slot5D = false;
 				Slot4D = true;
 			}
-			if (Slot6D == value)
+			if (Slot6D == true)
 			{
 				Slot6 = -1;
 				Slot6B = true;
 				Slot6D = false;
 				Slot5D = true;
 			}
-			if (Slot7D == value)
+			if (Slot7D == true)
 			{
 				Slot7 = -1;
 				Slot7B = true;
@@ -874,7 +872,7 @@ public class D4_Hard : MonoBehaviour
 			}
 		}
 		GUI.enabled = true;
-		if (MainMenu.GameD4 == value)
+		if (MainMenu.GameD4 == true)
 		{
 			GUI.Box(new Rect(0f, 260f, 1080f, 860f), string.Empty, MenuBorderStyle);
 			GUI.Label(new Rect(50f, 310f, 980f, 760f), "- HARD -\n\n7 NUMBERS\n\nPRESS THE PLAY BUTTON TO START", OpeningStyle);
@@ -893,7 +891,7 @@ public class D4_Hard : MonoBehaviour
 			}
 		}
 		GUI.enabled = true;
-		if (PlayMenuD4 == value)
+		if (PlayMenuD4 == true)
 		{
 			GUI.Box(new Rect(0f, 260f, 1080f, 860f), string.Empty, MenuBorderStyle);
 			GUI.Label(new Rect(50f, 310f, 980f, 500f), "OOPS, YOU GOT IT WRONG..\n\nTRY AGAIN!", OpeningStyle);
@@ -912,7 +910,7 @@ public class D4_Hard : MonoBehaviour
 			}
 		}
 		GUI.enabled = true;
-		if (!(NextMenuD4 == value))
+		if (!(NextMenuD4 == true))
 		{
 			return;
 		}
@@ -929,7 +927,7 @@ public class D4_Hard : MonoBehaviour
 			NextMenuD4 = false;
 			TimerRemaining = 3f;
 		}
-		if (BackMenu == value)
+		if (BackMenu == true)
 		{
 			GUI.Box(new Rect(0f, 450f, 1080f, 670f), string.Empty, MenuBorderStyle);
 			GUI.Label(new Rect(50f, 500f, 980f, 570f), "ARE YOU SURE YOU WANT TO QUIT?\nYOU'LL LOSE YOUR POINTS", OpeningStyle);

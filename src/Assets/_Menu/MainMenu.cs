@@ -86,9 +86,7 @@ public class MainMenu : MonoBehaviour
 
 	public virtual void OnGUI () 
 	{
-		bool v = true;
-		
-		if (ExitVar == v)
+		if (ExitVar == true)
 			GUI.enabled = false;
 		
 		if (GUI.Button (new Rect (100, 1720, 150, 150), "", FacebookStyle))
@@ -117,7 +115,7 @@ public class MainMenu : MonoBehaviour
 				PlayButton = !PlayButton;
 		}			
 		
-		if (HowToPlayButton == false && PlayButton == v)
+		if (HowToPlayButton == false && PlayButton == true)
 		{
 			if (GUI.Button (new Rect (100, 455, 880, 125), "VERY EASY", DifficultyBar))
 			{
@@ -160,7 +158,7 @@ public class MainMenu : MonoBehaviour
 			GUI.Label (new Rect (100, 1035, 880, 125), "8 NUMBERS", DifficultyText);
 		}
 		
-		if (ScoreboardButton == v)
+		if (ScoreboardButton == true)
 		{
 			GUI.Label (new Rect (100, 200, 880, 50), "SCOREBOARD", TextHeaderStyle);
 
@@ -178,7 +176,7 @@ public class MainMenu : MonoBehaviour
 				ScoreboardButton = false;
 		}
 		
-		if (CreditsButton == v)
+		if (CreditsButton == true)
 		{
 			GUI.Label (new Rect (100, 200, 880, 50), "CREDITS", TextHeaderStyle);
 			
@@ -189,7 +187,7 @@ public class MainMenu : MonoBehaviour
 				CreditsButton = false;
 		}
 		
-		if (HowToPlayButton == v)
+		if (HowToPlayButton == true)
 		{
 
 			GUI.Label (new Rect (100, 200, 880, 50), "HOW TO PLAY", TextHeaderStyle);		
@@ -249,7 +247,7 @@ public class MainMenu : MonoBehaviour
 			}			
 		}
 		
-		if (HowToPlayButton == false && CreditsButton == false && ScoreboardButton == false && PlayButton == v)
+		if (HowToPlayButton == false && CreditsButton == false && ScoreboardButton == false && PlayButton == true)
 		{
 	
 			GUI.Label (new Rect (100, 200, 880, 200), "-               -", PlayPlusMinStyle);
@@ -270,7 +268,7 @@ public class MainMenu : MonoBehaviour
 		
 		GUI.color = new Color (1, 1, 1);
 		
-		if (ExitVar == v)
+		if (ExitVar == true)
 			GUI.enabled = true;
 		
 		if (HowToPlayButton == false && CreditsButton == false && ScoreboardButton == false)
@@ -279,7 +277,7 @@ public class MainMenu : MonoBehaviour
 				ExitVar = true;
 		}
 		
-		if (ExitVar == v)
+		if (ExitVar == true)
 		{
 			GUI.DrawTexture (new Rect (0, 710, 1080, 500), ExitBackgroundTex);
 			
