@@ -549,7 +549,7 @@ public class D1_VeryEasy : MonoBehaviour
 		if (MainMenu.GameD1 == true)
 		{	
 			GUI.Box(new Rect(0, 260, 1080, 860), string.Empty, MenuBorderStyle);
-			GUI.Label(new Rect(50, 310, 980, 760), ("- VERY EASY -\n\n4 NUMBERS\n\nPRESS THE PLAY BUTTON TO START"), OpeningStyle);
+			GUI.Label(new Rect(50, 310, 980, 760), "- VERY EASY -\n\n4 NUMBERS\n\nPRESS THE PLAY BUTTON TO START", OpeningStyle);
 			
 			if (GUI.Button(new Rect(0, 920, 540, 200), "MENU", MenuReplayStyle))
 			{
@@ -572,8 +572,8 @@ public class D1_VeryEasy : MonoBehaviour
 		if (PlayMenuD1 == true)
 		{
 			GUI.Box(new Rect(0, 260, 1080, 860), string.Empty, MenuBorderStyle);
-			GUI.Label(new Rect(50, 310, 980, 500), ("OOPS, YOU GOT IT WRONG..\n\nTRY AGAIN!"), OpeningStyle);
-			GUI.Label(new Rect(50, 750, 980, 100), ("YOUR SCORE: " + ScoreD1), OpeningStyle);
+			GUI.Label(new Rect(50, 310, 980, 500), "OOPS, YOU GOT IT WRONG..\n\nTRY AGAIN!", OpeningStyle);
+			GUI.Label(new Rect(50, 750, 980, 100), "YOUR SCORE: " + ScoreD1, OpeningStyle);
 			
 			if (GUI.Button(new Rect(0, 920, 540, 200), "MENU", MenuReplayStyle))
 			{
@@ -594,7 +594,7 @@ public class D1_VeryEasy : MonoBehaviour
 		if (NextMenuD1 == true)
 		{
 			GUI.Box(new Rect(0, 450, 1080, 670), string.Empty, MenuBorderStyle);
-			GUI.Label(new Rect(50, 500, 980, 570), ("CONGRATULATIONS!"), OpeningStyle);
+			GUI.Label(new Rect(50, 500, 980, 570), "CONGRATULATIONS!", OpeningStyle);
 			
 			if (!BackMenu && GUI.Button(new Rect(0, 920, 540, 200), "MENU", MenuReplayStyle)) BackMenu = true;
 			
@@ -610,7 +610,7 @@ public class D1_VeryEasy : MonoBehaviour
 			if (BackMenu == true)
 			{
 				GUI.Box(new Rect(0, 450, 1080, 670), string.Empty, MenuBorderStyle);
-				GUI.Label(new Rect(50, 500, 980, 570), ("ARE YOU SURE YOU WANT TO QUIT?\nYOU'LL LOSE YOUR POINTS"), OpeningStyle);
+				GUI.Label(new Rect(50, 500, 980, 570), "ARE YOU SURE YOU WANT TO QUIT?\nYOU'LL LOSE YOUR POINTS", OpeningStyle);
 				
 				if (GUI.Button(new Rect(0, 920, 540, 200), "YES", MenuReplayStyle))
 				{

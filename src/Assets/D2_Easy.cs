@@ -109,7 +109,7 @@ public class D2_Easy : MonoBehaviour
 
     	//Writing SCORE
     	GUI.Label(new Rect (0 * Screen.width / 1080, 260 * Screen.height / 1920, 1080 * Screen.width / 1080, 100 * Screen.height / 1920), "SCORE", ScoreStyle);
-    	GUI.Label(new Rect (0 * Screen.width / 1080, 360 * Screen.height / 1920, 1080 * Screen.width / 1080, 100 * Screen.height / 1920), "" + ScoreD2.ToString(), ScoreStyle);
+    	GUI.Label(new Rect (0 * Screen.width / 1080, 360 * Screen.height / 1920, 1080 * Screen.width / 1080, 100 * Screen.height / 1920), "" + ScoreD2, ScoreStyle);
     	GUI.Label(new Rect (50 * Screen.width / 1080, 50 * Screen.height / 1920, 400 * Screen.width / 1080, 100 * Screen.height / 1920), "LEVEL HIGHSCORE : " + PlayerPrefs.GetInt("ScoreLvl2"), HighScoreStyle);
 
     	if(MainMenu.GameD2 == false && PlayMenuD2 == false && NextMenuD2 == false)
